@@ -1,0 +1,54 @@
+namespace IXVANOR.CamPlugIn.ToolSearch.Contracts 
+{
+    using System.Collections.Generic;
+    using System.Diagnostics;
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// class type as used within the tool search configuration file
+    /// </summary>
+    [DebuggerDisplay("{Id}")]
+    [DataContract(Namespace = "http://schemas.valmero.com/schemas/serialization/ToolSearchContracts/V2")]
+    public class ClassType
+    {
+        /// <summary>
+        /// Initializes an empty instance of the <see cref="ClassType"/> class
+        /// </summary>
+        public ClassType()
+        {}
+
+        /// <summary>
+        /// Gets or sets the identifier of the class type, which is a preferably unique string value.
+        /// </summary>
+        [DataMember(Order = 0)]
+        public string Id { get; set; }
+
+        /// <summary>
+        /// Gets or sets the file name of the associated class type icon.
+        /// </summary>
+        /// <remarks>
+        /// Although all listed icon files are being installed, the actual file name is situation dependent
+        /// (e.g. a transparent version for unselected items within lists, and a colored version for a selected item).
+        /// </remarks>
+        [DataMember(Order = 1)]
+        public string IconFileName { get; set; }
+
+        /// <summary>
+        /// Gets or sets the collection of available classes within this class type
+        /// </summary>
+        [DataMember(Order = 2)]
+        public IEnumerable<Class> Classes { get; set; }
+
+        /// <summary>
+        /// Gets or sets the description of the class type, which may contain a single or multiple lines of text.
+        /// </summary>
+        [DataMember(Order = 3)]
+        public TextElement Description { get; set; }
+
+        /// <summary>
+        /// Gets or sets the tool tip text of the class type.
+        /// </summary>
+        [DataMember(Order = 4)]
+        public TextElement ToolTip { get; set; }
+    }
+}
