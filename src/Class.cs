@@ -7,7 +7,7 @@ namespace IXVANOR.CamPlugIn.ToolSearch.Contracts
     /// <summary>
     /// class as used within the tool search configuration file
     /// </summary>
-    [DataContract(Namespace = "http://schemas.valmero.com/schemas/serialization/ToolSearchContracts/V2")]
+    [DataContract(Namespace = Namespaces.ContractsNamespace)]
     [DebuggerDisplay("{Id}")]
     public class Class
     {

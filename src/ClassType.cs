@@ -8,7 +8,7 @@ namespace IXVANOR.CamPlugIn.ToolSearch.Contracts
     /// class type as used within the tool search configuration file
     /// </summary>
     [DebuggerDisplay("{Id}")]
-    [DataContract(Namespace = "http://schemas.valmero.com/schemas/serialization/ToolSearchContracts/V2")]
+    [DataContract(Namespace = Namespaces.ContractsNamespace)]
     public class ClassType
     {
         /// <summary>

@@ -7,7 +7,7 @@ namespace IXVANOR.CamPlugIn.ToolSearch.Contracts
     /// parameter as used within the tool search configuration file
     /// </summary>
     [DebuggerDisplay("{Id} / {SortOrder} / {ColumnType} / {FilterType} / {FieldTypeId} / {Unit} / {ImperialUnit} / {KeepLastValue} / {IsToolListPositionParameter}")]
-    [DataContract(Namespace = "http://schemas.valmero.com/schemas/serialization/ToolSearchContracts/V2")]
+    [DataContract(Namespace = Namespaces.ContractsNamespace)]
     public class Parameter 
     {
         /// <summary>

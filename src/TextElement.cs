@@ -6,7 +6,7 @@ namespace IXVANOR.CamPlugIn.ToolSearch.Contracts
     /// <summary>
     /// text element as used within the tool search configuration file. May contain translated texts.
     /// </summary>
-    [DataContract(Namespace = "http://schemas.valmero.com/schemas/serialization/ToolSearchContracts/V2")]
+    [DataContract(Namespace = Namespaces.ContractsNamespace)]
     public class TextElement
     {
         /// <summary>

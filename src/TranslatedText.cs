@@ -7,7 +7,7 @@ namespace IXVANOR.CamPlugIn.ToolSearch.Contracts
     /// translated text as used within the tool search configuration file
     /// </summary>
     [DebuggerDisplay("{Key} / {Value}")]
-    [DataContract(Namespace = "http://schemas.valmero.com/schemas/serialization/ToolSearchContracts/V2")]
+    [DataContract(Namespace = Namespaces.ContractsNamespace)]
     public class TranslatedText
     {
         /// <summary>
